@@ -1,6 +1,5 @@
 using CCWin;
 using CCWin.SkinControl;
-using MI610ThirdEdition.Command;
 using MI610ThirdEdition.Configer;
 using MI610ThirdEdition.FormUI;
 using MI610ThirdEdition.Service;
@@ -288,7 +287,7 @@ namespace MI610ThirdEdition
             settings.RS485StartByte = mSaveConfigerBean.rs485StartByte.ToString();
             settings.LEDStandyStatus = mSaveConfigerBean.ledStandyStatus.ToString();
             settings.LEDReadCardStatus = mSaveConfigerBean.ledReadCardStatus.ToString();
-            settings.ReaderNetworkMode = mSaveConfigerBean.networkMode.ToString();
+            settings.ReaderNetworkMode = mSaveConfigerBean.transferModeSwitch.ToString();
             settings.OutputMode = mSaveConfigerBean.outputMode.ToString();
             return settings;
         }

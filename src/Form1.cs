@@ -1,14 +1,272 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
+using System.Text;
 using System.Windows.Forms;
+using MI610ThirdEdition.Bean;
 
 
 namespace MI610ThirdEdition
 {
     public partial class Form1 : Form
     {
+        #region 变量
+        private UHFConfigerBean mReadUHFConfigerBean = new UHFConfigerBean();
+        private UHFConfigerBean mSaveConfigerBean = new UHFConfigerBean();
+        private object mLockObject = new object();
+        private bool mIsClosing = false;
+        private bool mIsConnecting = false;
+        private bool mIsSaveing = false;
+        private bool mIsFactoryDefault = false;
+        private bool mIsReadding = false;
+        private bool mIsConnected = false;
+        /// <summary>
+        /// 0 连接设备, 1 读取配置
+        /// </summary>
+        private int mReadType = 0;
+        /// <summary>
+        /// 0 保存设置, 1 恢复出厂设置
+        /// </summary>
+        private int mSaveType = 0;
+        /// <summary>
+        /// 广播地址
+        /// </summary>
+        private byte mAddr = 0xFF;
+        /// <summary>
+        /// 1 902MHz 频段, 2 865MHz 频段
+        /// </summary>
+        private int readerMode = 0;
+        private string mCurrentLanguageSetting = null;
+        private Dictionary<string, EpcBean> mEpcList = new Dictionary<string, EpcBean>();
+        /// <summary>
+        /// M610 区域 3 的信道频率(865100 + 400·k kHz)到频率列表的索引 k
+        /// </summary>
+        private Dictionary<string, int> mM610FreqToLdrFreq = new Dictionary<string, int>()
+        {
+            { "865100", 0 }, { "865500", 1 }, { "865900", 2 }, { "866300", 3 }, { "866700", 4 }, { "867100", 5 }, { "867500", 6 }
+        };
+        /// <summary>
+        /// 频率列表(865000..868000)的文字到 M610 区域 3 的信道 k
+        /// </summary>
+        private Dictionary<string, int> mLdrFreqToM610Freq = new Dictionary<string, int>()
+        {
+            { "865000", 0 }, { "865500", 1 }, { "866000", 2 }, { "866500", 3 }, { "867000", 4 }, { "867500", 5 }, { "868000", 6 }
+        };
+        private delegate void DelegateShowConfiger();
+        private delegate void DelegateWriteLogcat(int status, string logcat);
+        private delegate void DelegateShowEpc();
+        private delegate void DelegateShowMessage(int what, string msg);
+        #endregion
+
+        public Form1()
+        {
+            InitializeComponent();
+            InitUI();
+        }
+
+        #region 连接设备
+        private void mBtnConnect_Click(object sender, EventArgs e)
+        {
+            lock (mLockObject)
+            {
+                if (mIsConnecting)
+                {
+                    return;
+                }
+                if (mIsSaveing)
+                {
+                    return;
+                }
+                if (mIsFactoryDefault)
+                {
+                    return;
+                }
+                if (mIsReadding)
+                {
+                    return;
+                }
+            }
+            int state = ProtocoHelper.DeviceInitCommunicate(100, 0);
+            if (state != ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                WriteLogcat(ProtocoHelper.DEVICE_ERROR_NOT_FOUND_DEVICE, MulitLanguages.MESSAGE_CONNECT_FAIL);
+                return;
+            }
+
+            mReadType = 0;
+            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(ConnenctDeviceThread));
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Reads every setting of the reader into mReadUHFConfigerBean on a worker thread, one
+        /// call after another while each returns DEVICE_ERROR_OK, then shows them.
+        /// </summary>
+        private void ConnenctDeviceThread()
+        {
+            lock (mLockObject)
+            {
+                mIsConnecting = true;
+            }
+            UHFConfigerBean bean = mReadUHFConfigerBean;
+            byte moduleInfo = 0;
+            byte value = 0;
+            byte format = 0;
+            int baudrate = 0;
+            int length = 0;
+            byte dataLength = 0;
+            byte[] data = new byte[255];
+            int ret = ProtocoHelper.HandShakeConnect(mAddr, 1, ref moduleInfo);
+            // The module type is held in the high nibble and the password switch in the low one.
+            bean.moduleType = (byte)(moduleInfo >> 4 & 0x0F);
+            bean.pwdSwitch = (byte)(moduleInfo & 0x0F);
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetBuzzerAndLed(mAddr, ref value);
+                bean.ledSwitch = (byte)(value >> 4 & 0x0F);
+                bean.buzzer = (byte)(value & 0x0F);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderWorkMode(mAddr, ref bean.workMode);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderTriggerTime(mAddr, ref bean.triggerTime);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetWiegandMode(mAddr, ref bean.wgMode);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetWGFormat(mAddr, ref format, ref bean.startByte, ref bean.readUIDLen, ref bean.cardOrder);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderOuputTime(mAddr, ref bean.outputTime);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetNotTakeCardAwayTime(mAddr, ref bean.tagNotTakeCardAwayTime);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK && bean.moduleType == (byte)Bean.ReaderModuleType.M610)
+            {
+                ret = ProtocoHelper.UHFGetWorkArea(mAddr, ref bean.area);
+                if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+                {
+                    ret = ProtocoHelper.UHFGetM610Power(mAddr, ref bean.m610Power);
+                }
+                if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+                {
+                    ret = ProtocoHelper.UHFGetM610HardwareVersion(mAddr, ref data[0], ref length);
+                    bean.m610HardwareVersion = Encoding.ASCII.GetString(data, 0, length);
+                }
+            }
+            else if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderPower(mAddr, ref bean.power);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderFrequency(mAddr, ref bean.readerType, ref bean.freqSpace, ref bean.freqQuality, ref bean.startFreq);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetAddress(mAddr, ref bean.address);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetBaudrate(mAddr, ref baudrate);
+                bean.baudrate = baudrate.ToString();
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                // Same order as the save: output length, start byte, output setting, work mode.
+                ret = ProtocoHelper.UHFGetRS485Format(mAddr, ref data[0], ref dataLength);
+                bean.rs485OutputLength = data[0];
+                bean.rs485StartByte = data[1];
+                bean.rs485OutputSetting = data[2];
+                bean.rs485WorkMode = data[3];
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetLED(mAddr, ref value);
+                bean.ledStandyStatus = (byte)(value >> 4 & 0x0F);
+                bean.ledReadCardStatus = (byte)(value & 0x0F);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetReaderFunc(mAddr, ref bean.outputMode);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetTransparentTransmissionModeSwitch(mAddr, ref bean.transferModeSwitch);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ret = ProtocoHelper.UHFGetFirmwareVersion(mAddr, ref data[0], ref length);
+            }
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK)
+            {
+                ShowMessage(1, Encoding.ASCII.GetString(data, 0, length));
+                ShowConfiger();
+            }
+            else if (mReadType == 0)
+            {
+                mIsConnected = false;
+                WriteLogcat(ret, MulitLanguages.MESSAGE_CONNECT_FAIL);
+            }
+            else
+            {
+                WriteLogcat(ret, MulitLanguages.MESSAGE_CONFIGURATION_ERROR);
+            }
+            lock (mLockObject)
+            {
+                mIsConnecting = false;
+            }
+        }
+
+        /// <summary>
+        /// 0 弹出消息框, 1 显示固件版本
+        /// </summary>
+        private void ShowMessage(int what, string msg)
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    lock (mLockObject)
+                    {
+                        if (mIsClosing)
+                        {
+                            return;
+                        }
+                    }
+                    DelegateShowMessage d = new DelegateShowMessage(ShowMessage);
+                    this.Invoke(d, new object[] { what, msg });
+                }
+                else
+                {
+                    switch (what)
+                    {
+                        case 0:
+                            MessageBox.Show(msg);
+                            break;
+                        case 1:
+                            mLabFirVersion.Text = msg;
+                            break;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+        #endregion
+
         /// <summary>
         /// Fills every settings control from mReadUHFConfigerBean. It is marshalled to the UI
         /// thread, and nothing is marshalled once the form has started closing. mReadType decides
