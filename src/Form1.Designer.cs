@@ -1121,7 +1121,7 @@ namespace MI610ThirdEdition
             // 
             this.mRBtnWgMode.AutoSize = true;
             this.mRBtnWgMode.Checked = true;
-            this.mRBtnWgMode.Location = new System.Drawing.Point(14, 32);
+            this.mRBtnWgMode.Location = new System.Drawing.Point(8, 32);
             this.mRBtnWgMode.Name = "mRBtnWgMode";
             this.mRBtnWgMode.Size = new System.Drawing.Size(85, 21);
             this.mRBtnWgMode.TabIndex = 0;
@@ -1132,7 +1132,7 @@ namespace MI610ThirdEdition
             // mRBtnRs485Mode
             // 
             this.mRBtnRs485Mode.AutoSize = true;
-            this.mRBtnRs485Mode.Location = new System.Drawing.Point(124, 32);
+            this.mRBtnRs485Mode.Location = new System.Drawing.Point(128, 32);
             this.mRBtnRs485Mode.Name = "mRBtnRs485Mode";
             this.mRBtnRs485Mode.Size = new System.Drawing.Size(66, 21);
             this.mRBtnRs485Mode.TabIndex = 1;
@@ -1142,7 +1142,7 @@ namespace MI610ThirdEdition
             // mRBtnTcpMode
             // 
             this.mRBtnTcpMode.AutoSize = true;
-            this.mRBtnTcpMode.Location = new System.Drawing.Point(234, 32);
+            this.mRBtnTcpMode.Location = new System.Drawing.Point(236, 32);
             this.mRBtnTcpMode.Name = "mRBtnTcpMode";
             this.mRBtnTcpMode.Size = new System.Drawing.Size(50, 21);
             this.mRBtnTcpMode.TabIndex = 2;

@@ -23,6 +23,9 @@ namespace MI610ThirdEdition.Tests
         /// <summary>The button a message box is answered with.</summary>
         public DialogResult Answer = DialogResult.OK;
 
+        /// <summary>Closes the program's own dialogs too, keeping their title and texts.</summary>
+        public bool CloseDialogs;
+
         public UiHelper()
         {
             mTimer.Interval = 50;
@@ -39,6 +42,16 @@ namespace MI610ThirdEdition.Tests
                     FieldInfo text = form.GetType().GetField("msgbox_text", ALL);
                     Messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
                     form.DialogResult = Answer;
+                    form.Close();
+                }
+                else if (CloseDialogs && form.Modal && form.Visible)
+                {
+                    List<string> texts = new List<string> { form.Text };
+                    foreach (Control control in form.Controls)
+                    {
+                        texts.Add(control.Text);
+                    }
+                    Messages.Add(string.Join("|", texts));
                     form.Close();
                 }
             }

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.IO.Ports;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -30,6 +32,16 @@ namespace MI610ThirdEdition.FormUI
         /// 接收线程(Mono 的 SerialPort 不触发 DataReceived 事件，改为轮询)
         /// </summary>
         private Thread mReceiveThread;
+
+        /// <summary>
+        /// 每次打开串口加一，旧的接收线程据此退出
+        /// </summary>
+        private volatile int mSession;
+
+        /// <summary>
+        /// 直接打开的终端文件描述符(Mono 无法打开伪终端时使用)，未使用时为 -1
+        /// </summary>
+        private int mTtyFd = -1;
 
         private delegate void DelegateShowLogcat(string msg, int flag);
         private delegate void DelegateShowMessage(int msgWhat, string msg);
@@ -86,25 +98,37 @@ namespace MI610ThirdEdition.FormUI
         #region ====串口操作====
         private void OpenSerialPort()
         {
+            string portName = mComPortName.Text.Trim();
             SerialPort port = null;
+            Func<byte[], int> reader;
             try
             {
-                port = new SerialPort(mComPortName.Text.Trim(), Convert.ToInt32(mComBaudrate.Text));
+                port = new SerialPort(portName, Convert.ToInt32(mComBaudrate.Text));
                 port.ReadTimeout = 100;
                 port.Open();
+                reader = buffer => ReadSerialPort(port, buffer);
             }
             catch (Exception)
             {
                 if (port != null)
                 {
                     port.Dispose();
+                    port = null;
                 }
-                ShowMessage(0, MulitLanguages.MESSAGE_OPEN_SERIALPORT_FAILED);
-                return;
+                // Mono 的 SerialPort 打开没有调制解调器控制线的终端(如伪终端)时失败，此时直接读取该终端
+                int fd = UnixTty.Open(portName);
+                if (fd < 0)
+                {
+                    ShowMessage(0, MulitLanguages.MESSAGE_OPEN_SERIALPORT_FAILED);
+                    return;
+                }
+                mTtyFd = fd;
+                reader = buffer => UnixTty.Read(fd, buffer, 100);
             }
             mSerialPort = port;
             mIsOpen = true;
-            mReceiveThread = new Thread(() => ReceiveThread(port));
+            int session = ++mSession;
+            mReceiveThread = new Thread(() => ReceiveThread(reader, session));
             mReceiveThread.IsBackground = true;
             mReceiveThread.Start();
             mBtnOpenSerialport.Text = MulitLanguages.BUTTON_CLOSE_SERIALPORT;
@@ -133,44 +157,157 @@ namespace MI610ThirdEdition.FormUI
                 { }
                 mSerialPort = null;
             }
+            if (mTtyFd >= 0)
+            {
+                UnixTty.Close(mTtyFd);
+                mTtyFd = -1;
+            }
             mBtnOpenSerialport.Text = MulitLanguages.BUTTON_OPEN_SERIALPORT;
             mComPortName.Enabled = true;
             mComBaudrate.Enabled = true;
         }
 
         /// <summary>
-        /// 接收线程：串口打开期间轮询，收到数据即显示
+        /// 读取串口缓冲区中的数据，没有数据时等待约 20 毫秒并返回 0
         /// </summary>
-        private void ReceiveThread(SerialPort port)
+        private static int ReadSerialPort(SerialPort port, byte[] buffer)
         {
-            while (mIsOpen && port == mSerialPort)
+            int count = port.BytesToRead;
+            if (count <= 0)
+            {
+                Thread.Sleep(20);
+                return 0;
+            }
+            try
+            {
+                return port.Read(buffer, 0, Math.Min(count, buffer.Length));
+            }
+            catch (TimeoutException)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// 接收线程：串口打开期间轮询，每收到一段数据即显示
+        /// (Mono 的 SerialPort 不触发 DataReceived 事件)
+        /// </summary>
+        private void ReceiveThread(Func<byte[], int> reader, int session)
+        {
+            byte[] buffer = new byte[4096];
+            while (mIsOpen && session == mSession)
             {
                 try
                 {
-                    int count = port.BytesToRead;
-                    if (count <= 0)
+                    int length = reader(buffer);
+                    if (length > 0 && mIsOpen && session == mSession)
                     {
-                        Thread.Sleep(20);
-                        continue;
-                    }
-                    byte[] data = new byte[count];
-                    int length = port.Read(data, 0, count);
-                    if (length > 0)
-                    {
-                        ShowLogcat(Util.Utils.ByteArrayToHexStringFormatTrim(data, 0, length), 0);
+                        ShowLogcat(Util.Utils.ByteArrayToHexStringFormatTrim(buffer, 0, length), 0);
                     }
                 }
-                catch (TimeoutException)
-                { }
                 catch (Exception)
                 {
                     // 串口异常(设备被拔出等)：在界面线程关闭串口后退出
-                    if (mIsOpen && port == mSerialPort)
+                    if (mIsOpen && session == mSession)
                     {
                         ShowMessage(1, null);
                     }
                     break;
                 }
+            }
+        }
+
+        /// <summary>
+        /// 直接读取 Unix 终端设备(只在 Mono 的 SerialPort 打不开时使用)
+        /// </summary>
+        private static class UnixTty
+        {
+            private const int O_RDWR = 0x2;
+            private const int O_NOCTTY = 0x100;
+            private const int O_NONBLOCK = 0x800;
+            private const short POLLIN = 0x1;
+            private const int EINTR = 4;
+            private const int EAGAIN = 11;
+
+            [StructLayout(LayoutKind.Sequential)]
+            private struct PollFd
+            {
+                public int fd;
+                public short events;
+                public short revents;
+            }
+
+            [DllImport("libc", EntryPoint = "open", SetLastError = true)]
+            private static extern int sys_open(string path, int flags);
+
+            [DllImport("libc", EntryPoint = "read", SetLastError = true)]
+            private static extern IntPtr sys_read(int fd, byte[] buffer, IntPtr count);
+
+            [DllImport("libc", EntryPoint = "poll", SetLastError = true)]
+            private static extern int sys_poll(ref PollFd fds, uint nfds, int timeout);
+
+            [DllImport("libc", EntryPoint = "isatty")]
+            private static extern int sys_isatty(int fd);
+
+            [DllImport("libc", EntryPoint = "close")]
+            private static extern int sys_close(int fd);
+
+            /// <summary>
+            /// 打开终端设备，失败(或不是终端)返回 -1
+            /// </summary>
+            public static int Open(string path)
+            {
+                if (Environment.OSVersion.Platform != PlatformID.Unix || string.IsNullOrEmpty(path))
+                {
+                    return -1;
+                }
+                try
+                {
+                    int fd = sys_open(path, O_RDWR | O_NOCTTY | O_NONBLOCK);
+                    if (fd >= 0 && sys_isatty(fd) != 1)
+                    {
+                        sys_close(fd);
+                        fd = -1;
+                    }
+                    return fd;
+                }
+                catch (Exception)
+                {
+                    return -1;
+                }
+            }
+
+            /// <summary>
+            /// 最多等待 timeout 毫秒；超时返回 0，设备出错或挂断时抛出 IOException
+            /// </summary>
+            public static int Read(int fd, byte[] buffer, int timeout)
+            {
+                PollFd pfd = new PollFd { fd = fd, events = POLLIN };
+                int ready = sys_poll(ref pfd, 1, timeout);
+                if (ready == 0 || (ready < 0 && Marshal.GetLastWin32Error() == EINTR))
+                {
+                    return 0;
+                }
+                long count = ready < 0 ? -1 : (long)sys_read(fd, buffer, (IntPtr)buffer.Length);
+                if (count > 0)
+                {
+                    return (int)count;
+                }
+                if (count < 0 && Marshal.GetLastWin32Error() == EAGAIN)
+                {
+                    return 0;
+                }
+                throw new IOException("tty read failed");
+            }
+
+            public static void Close(int fd)
+            {
+                try
+                {
+                    sys_close(fd);
+                }
+                catch (Exception)
+                { }
             }
         }
         #endregion
