@@ -6,12 +6,12 @@
  * Usage: tcp-reader PORT [TAGSFILE]     (TAGSFILE defaults to $UHF_READER_TAGS)
  *
  * Commands answered:
- *   0x2A TCP mode      ack 0x10. Modes 0 and 1 start the client's tag stream: every 200 ms one
- *                      0x2C frame per EPC, cut by the output format; other modes stop it.
+ *   0x2A TCP mode      ack 0x10. Modes 0 and 1 start the client's tag stream with the next
+ *                      output format command: every 200 ms one 0x2C frame per EPC, cut by the
+ *                      output format; other modes stop it.
  *   0x2B output format order, length, start byte; ack 0x10 (0x11 if start + length > 60).
- *                      Until one arrives the format is forward, length 4, start byte 0. It is a
- *                      reader setting, shared by all clients. EPCs shorter than start + length
- *                      are left out of the stream.
+ *                      It is a reader setting, shared by all clients. EPCs shorter than start +
+ *                      length are left out of the stream.
  *   0x74 work antenna  reply 0x10.
  *   0x79 region        region 4 (user defined): interval 50 (x10 kHz), 10 channels, start
  *                      915000 kHz, i.e. channels 915.0 .. 919.5 MHz.
@@ -44,7 +44,7 @@ typedef unsigned char u8;
 
 struct client {
     int fd; /* -1: free slot */
-    int streaming;
+    int streaming; /* 0 off, -1 waiting for the output format, 1 on */
     u8 addr;
     unsigned int totalReads;
     int n;
@@ -120,7 +120,7 @@ static int handle_frame(struct client *c, const u8 *f, int n)
     case CMD_TCP_MODE:
         if (dataLen < 1)
             return reply_code(c, f[3], ACK_ERR);
-        c->streaming = d[0] <= 1;
+        c->streaming = d[0] <= 1 ? -1 : 0;
         return reply_code(c, f[3], ACK_OK);
     case CMD_TCP_FORMAT:
         if (dataLen < 3 || d[1] == 0 || d[1] + d[2] > EPC_MAX)
@@ -128,6 +128,8 @@ static int handle_frame(struct client *c, const u8 *f, int n)
         outOrder = d[0];
         outLength = d[1];
         outStart = d[2];
+        if (c->streaming)
+            c->streaming = 1;
         return reply_code(c, f[3], ACK_OK);
     case CMD_SET_ANTENNA:
         return reply_code(c, f[3], ACK_OK);
@@ -275,7 +277,7 @@ int main(int argc, char **argv)
             int count = -1;
             nextCycle = now_ms() + CYCLE_MS;
             for (i = 0; i < MAX_CLIENTS; i++) {
-                if (clients[i].fd < 0 || !clients[i].streaming)
+                if (clients[i].fd < 0 || clients[i].streaming != 1)
                     continue;
                 if (count < 0)
                     count = read_tags(tagsPath, epcs, epcLens, TAGS_MAX);
