@@ -71,6 +71,8 @@ namespace MI610ThirdEdition.Tests
         [Test]
         public void LanguageChoiceIsWrittenOnlyWhenItChanges()
         {
+            // Loading the texts writes the default setting file.
+            Assert.AreEqual("en", MulitLanguages.GetCurrentLanguageSetting());
             string saved = File.ReadAllText(LanguageSettingFile);
             try
             {
