@@ -601,8 +601,7 @@ namespace MI610ThirdEdition
         //恢复出厂设置
         void mBtnFactoryDefault_Click(object sender, EventArgs e)
         {
-            // A factory reset is refused while connecting, saving, resetting or reading. The check
-            // and the later start are not one atomic step.
+            // A factory reset is refused while connecting, saving, resetting or reading.
             lock (mLockObject)
             {
                 if (mIsConnecting)
@@ -640,6 +639,11 @@ namespace MI610ThirdEdition
             }
             // This marks the run as a factory reset, so the save thread logs the reset messages.
             mSaveType = 1;
+            lock (mLockObject)
+            {
+                // Set before the worker starts, so a second click is refused at once.
+                mIsSaveing = true;
+            }
             Thread th = new Thread(new ThreadStart(SaveCongfigerThread));
             th.Start();
         }
@@ -729,6 +733,8 @@ namespace MI610ThirdEdition
                 {
                     return;
                 }
+                // Set before the worker starts, so a second click is refused at once.
+                mIsReadding = true;
             }
             Thread th = new Thread(new ThreadStart(ReadTagThread));
             th.Start();

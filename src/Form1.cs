@@ -96,6 +96,11 @@ namespace MI610ThirdEdition
             }
 
             mReadType = 0;
+            lock (mLockObject)
+            {
+                // Set before the worker starts, so a second click is refused at once.
+                mIsConnecting = true;
+            }
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(ConnenctDeviceThread));
             thread.Start();
         }
@@ -1025,6 +1030,11 @@ namespace MI610ThirdEdition
             }
 
             mReadType = 1;
+            lock (mLockObject)
+            {
+                // Set before the worker starts, so a second click is refused at once.
+                mIsConnecting = true;
+            }
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(ConnenctDeviceThread));
             thread.Start();
         }
@@ -1059,6 +1069,11 @@ namespace MI610ThirdEdition
                 return;
             }
             mSaveType = 0;
+            lock (mLockObject)
+            {
+                // Set before the worker starts, so a second click is refused at once.
+                mIsSaveing = true;
+            }
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(SaveCongfigerThread));
             thread.Start();
         }
