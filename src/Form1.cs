@@ -795,8 +795,8 @@ namespace MI610ThirdEdition
                             mComEndFreq.Items.Add(str);
                             freq = freq + 500;
                         }
-                        // Example: 903000 kHz selects index 2. The end index is start + count with
-                        // no -1, so a range reaching the last entry overflows the 53-item list.
+                        // Example: 903000 kHz selects index 2. The end index is start + quantity,
+                        // since UhfGetReaderFrquecy saves end - start: the last entry comes back as 52.
                         mComStartFreq.SelectedIndex = (startFreq - 902000) / 500;
                         mComEndFreq.SelectedIndex = (startFreq - 902000) / 500 + freqQuantity;
                         readerMode = 1;
