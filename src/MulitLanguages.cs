@@ -182,8 +182,8 @@ namespace MI610ThirdEdition
         public static string OPEN_DIALOG_TILE = null;
         /// <summary>
         /// Built-in English texts. These are written to disk when LanguageEN.json,
-        /// LanguageOther.json or an unknown file is missing, and are never read directly into the
-        /// fields below.
+        /// LanguageOther.json or an unknown file is missing, and stand in for any key that one of
+        /// those files lacks.
         /// </summary>
         static private Languages LanguageEn = new Languages()
         {
@@ -353,8 +353,8 @@ namespace MI610ThirdEdition
         };
 
         /// <summary>
-        /// Built-in Chinese texts, written to disk only when LanguageCN.json is missing. DemoName
-        /// stays the same as in English.
+        /// Built-in Chinese texts, written to disk when LanguageCN.json is missing and standing in
+        /// for any key it lacks. DemoName stays the same as in English.
         /// </summary>
         static private Languages LanguageCn = new Languages()
         {
@@ -604,8 +604,8 @@ namespace MI610ThirdEdition
             try
             {
                 // An existing file is never overwritten here, so user edits survive restarts. It
-                // also means keys added to Languages later will not appear in older files on disk,
-                // and reading them below will throw until the file is deleted and recreated.
+                // also means keys added to Languages later will not appear in older files on disk;
+                // the built-in texts below stand in for them.
                 if (!JsonUtils.IsExists(mJsonFilePath + jsonName))
                 {
                     // The file that gets seeded depends only on the requested name, so this switch
@@ -645,9 +645,18 @@ namespace MI610ThirdEdition
                 {
                     using (JsonTextReader reader = new JsonTextReader(sr))
                     {
-                        // The root of a language file must be a JSON object; any other root fails
-                        // this cast and the exception goes back to the caller.
-                        JObject o = (JObject)JToken.ReadFrom(reader);
+                        // The file's texts are laid over the built-in ones of its language, so a
+                        // key it lacks keeps the built-in text. A file that cannot be parsed is
+                        // logged and leaves the built-in texts; a root that is no object adds none.
+                        JObject o = JObject.FromObject(jsonName == "LanguageCN.json" ? LanguageCn : LanguageEn);
+                        try
+                        {
+                            o.Merge(JToken.ReadFrom(reader));
+                        }
+                        catch (JsonException ex)
+                        {
+                            LogcatService.WriteLogcat(ex);
+                        }
                         //连接按钮
                         DEMO_NAME = o["DemoName"].ToString();
                         BUTTON_CONNECT = o["ButtonConnect"].ToString();
@@ -821,7 +830,7 @@ namespace MI610ThirdEdition
                         MESSAGE_READER_DISCONNECT = o["MessageReaderDisConnect"].ToString();
 
                         // These two keys were added after the messages above. Older language files
-                        // on disk that lack them will throw here.
+                        // on disk lack them and show the built-in texts.
                         MESSAGE_MODULE_FREQUENCY_ERROR = o["MessageModuleFrequencyError"].ToString();
                         MESSAGE_FREQ_ERROR_QUANTITY = o["MessageFreqErrorQuantity"].ToString();
                         //Dialog title

@@ -92,6 +92,29 @@ namespace MI610ThirdEdition.Tests
         }
 
         [Test]
+        public void LanguageFileLackingKeysOrBrokenKeepsTheBuiltInTexts()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "LanguageEN.json");
+            Assert.AreEqual("en", MulitLanguages.GetCurrentLanguageSetting());
+            string saved = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, "{ \"ButtonConnect\": \"Link\" }");
+                MulitLanguages.GetLanguage("LanguageEN.json");
+                Assert.AreEqual("Link", MulitLanguages.BUTTON_CONNECT);
+                Assert.AreEqual("DisConnect", MulitLanguages.BUTTON_DISCONNECT);
+                File.WriteAllText(file, "{ \"ButtonConnect\": ");
+                MulitLanguages.GetLanguage("LanguageEN.json");
+                Assert.AreEqual("Connect", MulitLanguages.BUTTON_CONNECT);
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+                MulitLanguages.GetLanguage("LanguageEN.json");
+            }
+        }
+
+        [Test]
         public void UpgradeSendsTheImageToTheReader()
         {
             UiHelper.PlugReader(3);
