@@ -177,7 +177,10 @@ namespace MI610ThirdEdition
 
             // Only Cancel stops the import here. Any other dialog result goes on to read the
             // chosen file.
-            if (openFileDialog.ShowDialog() == DialogResult.Cancel)
+            DialogResult dialogResult = openFileDialog.ShowDialog();
+            string fileName = openFileDialog.FileName;
+            openFileDialog.Dispose();
+            if (dialogResult == DialogResult.Cancel)
             {
                 return;
             }
@@ -187,7 +190,7 @@ namespace MI610ThirdEdition
             {
                 // Any exception while reading or parsing the file is logged and reported as a
                 // failed import.
-                settings = SystemSettings.ImportSettings(openFileDialog.FileName);
+                settings = SystemSettings.ImportSettings(fileName);
             }
             catch (Exception ex)
             {
@@ -366,8 +369,8 @@ namespace MI610ThirdEdition
                 {
                     // The stored WG mode numbers map to combo indices 0 to 9, in the same order as
                     // the WG26 to WG98 list filled in InitUI. For example, 38 selects index 0
-                    // (WG26) and 152 selects index 9 (WG98). Any value not listed here leaves
-                    // result unchanged from the read-interval step above.
+                    // (WG26) and 152 selects index 9 (WG98). Any value not listed here is
+                    // rejected as a parameter error.
                     case 38:
                         result = 0;
                         break;
@@ -398,6 +401,8 @@ namespace MI610ThirdEdition
                     case 152:
                         result = 9;
                         break;
+                    default:
+                        throw new ArgumentOutOfRangeException("WgMode", settings.WgMode, null);
                 }
                 mComWgMode.SelectedIndex = result;
 
