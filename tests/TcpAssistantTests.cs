@@ -115,6 +115,36 @@ namespace MI610ThirdEdition.Tests
             UiHelper.Pump(500);
         }
 
+        [Test]
+        public void DisconnectClosesTheSocketAndReconnectGoesToTheNewPort()
+        {
+            TcpListener other = new TcpListener(IPAddress.Loopback, 0);
+            other.Start();
+            try
+            {
+                ClickConnect();
+                ClickConnect();
+                UiHelper.Get<TextBox>(mForm, "mTextServerPort").Text = ((IPEndPoint)other.LocalEndpoint).Port.ToString();
+                ClickConnect();
+                Assert.IsTrue(other.Pending());
+                using (Socket peer = other.AcceptSocket())
+                {
+                    peer.ReceiveTimeout = 5000;
+                    ClickConnect();
+                    byte[] buffer = new byte[256];
+                    while (peer.Receive(buffer) > 0)
+                    {
+                    }
+                }
+            }
+            finally
+            {
+                other.Stop();
+            }
+            UiHelper.Pump(300);
+            Assert.AreEqual(0, mUi.Messages.Count, string.Join("|", mUi.Messages));
+        }
+
         [TestCase("127.0.0", null)]
         [TestCase("127.0.0.1", "port")]
         [TestCase("127.0.0.1", "1")]

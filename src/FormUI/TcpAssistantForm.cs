@@ -249,7 +249,7 @@ namespace MI610ThirdEdition.FormUI
                     {
                         // 连接失败
                         ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
-                        mSocketClient = null;
+                        CloseSocket();
                         return;
                     }
                     mBtnConnect.Text = MulitLanguages.BUTTON_DISCONNECT;
@@ -260,10 +260,11 @@ namespace MI610ThirdEdition.FormUI
                 }
                 else
                 {
-                    // Disconnecting only clears the flag. The receive callback stops re-arming
-                    // once it sees the flag, and the inventory thread exits at its next check.
+                    // Disconnecting clears the flag and closes the socket, so its pending receive
+                    // ends and the next connect builds a new socket to the address then typed.
+                    // The inventory thread exits at its next check.
                     mIsRunning = false;
-                    ShowMessage(1, null);
+                    CloseSocket();
                 }
             }
         }
@@ -369,19 +370,26 @@ namespace MI610ThirdEdition.FormUI
             }
             catch (Exception err)
             {
+                lock (mLockObject)
+                {
+                    // A disconnect closes the socket under this thread: that is no failure.
+                    if (!mIsRunning)
+                    {
+                        return;
+                    }
+                }
                 // 状态已变更 发送失败
                 ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
-                // After a send failure the socket reference is dropped and the UI returns to the
+                // After a send failure the socket is closed and the UI returns to the
                 // disconnected state.
-                mSocketClient = null;
-                ShowMessage(1, null);
+                CloseSocket();
             }
         }
 
         private void CloseSocket()
         {
-            mSocketClient.Close();
-            mSocketClient.Dispose();
+            mSocketClient?.Close();
+            mSocketClient?.Dispose();
             mSocketClient = null;
             ShowMessage(1, null);
         }
@@ -398,7 +406,7 @@ namespace MI610ThirdEdition.FormUI
                 }
                 revLen = serverSocket.EndReceive(result);
                 // A zero-length read means the peer closed the connection. It goes to the failure
-                // path, which clears the socket and resets the button.
+                // path, which closes the socket and resets the button.
                 if (revLen == 0)
                 {
                     // 接受了一个空数据包 连接中断
@@ -447,10 +455,17 @@ namespace MI610ThirdEdition.FormUI
             }
             catch (Exception err)
             {
+                lock (mLockObject)
+                {
+                    // A disconnect closes the socket under the pending receive: that is no failure.
+                    if (!mIsRunning)
+                    {
+                        return;
+                    }
+                }
                 // 状态已变更 发送失败
                 ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
-                mSocketClient = null;
-                ShowMessage(1, null);
+                CloseSocket();
             }
         }
 
@@ -935,12 +950,13 @@ namespace MI610ThirdEdition.FormUI
         private void TcpAssistantForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The flag is cleared under the lock, then the 100 ms sleep gives the inventory
-            // thread, which checks every 10 ms, time to return before the form closes.
+            // thread, which checks every 10 ms, time to return before the socket is closed.
             lock (mLockObject)
             {
                 mIsRunning = false;
             }
             Thread.Sleep(100);
+            CloseSocket();
         }
 
         private void mLabBtnRefresh_Click(object sender, EventArgs e)
