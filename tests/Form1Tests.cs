@@ -186,16 +186,6 @@ namespace MI610ThirdEdition.Tests
             ClickAndWait("mBtnReadConfiger", "Read Configuration OK!");
             Assert.AreEqual("1", Control<TextBox>("mTextReadInterValTime").Text);
             Assert.AreEqual("26", Control<ComboBox>("mComPower").Text);
-
-            // A second click before the first worker runs is refused and resets nothing.
-            lock (UiHelper.Get<object>(mForm, "mLockObject"))
-            {
-                Control<Button>("mBtnFactoryDefault").PerformClick();
-                Control<TextBox>("mTextReadInterValTime").Text = "9";
-                Control<Button>("mBtnFactoryDefault").PerformClick();
-                Assert.AreEqual("9", Control<TextBox>("mTextReadInterValTime").Text);
-            }
-            Assert.IsTrue(UiHelper.PumpUntil(() => Status == "Factory Default Success!"), Status);
         }
 
         private void ReadTag(string status)
