@@ -151,6 +151,7 @@ namespace MI610ThirdEdition
         {
             LanguageForm changeLanguage = new LanguageForm(MulitLanguages.GetCurrentLanguageSetting());
             DialogResult dr = changeLanguage.ShowDialog();
+            changeLanguage.Dispose();
             //需要重启应用程序
             if (dr == DialogResult.OK)
             {
@@ -222,7 +223,10 @@ namespace MI610ThirdEdition
             saveFileDialog.Title = MulitLanguages.SAVE_DIALOG_TILE;
             saveFileDialog.RestoreDirectory = true;
 
-            if (saveFileDialog.ShowDialog() == DialogResult.Cancel)
+            DialogResult dialogResult = saveFileDialog.ShowDialog();
+            string fileName = saveFileDialog.FileName;
+            saveFileDialog.Dispose();
+            if (dialogResult == DialogResult.Cancel)
             {
                 return;
             }
@@ -237,7 +241,7 @@ namespace MI610ThirdEdition
 
             try
             {
-                SystemSettings.ExportSettings(settings, saveFileDialog.FileName);
+                SystemSettings.ExportSettings(settings, fileName);
             }
             catch (Exception ex)
             {
@@ -577,6 +581,7 @@ namespace MI610ThirdEdition
         {
             UpgradeForm upgradeForm = new UpgradeForm();
             upgradeForm.ShowDialog();
+            upgradeForm.Dispose();
         }
 
         /// <summary>
@@ -618,6 +623,7 @@ namespace MI610ThirdEdition
             ProtocoHelper.DeviceExitCommunicate();
             SerailportAssistantForm serailportAssistantForm = new SerailportAssistantForm();
             serailportAssistantForm.ShowDialog();
+            serailportAssistantForm.Dispose();
         }
 
 
@@ -633,6 +639,7 @@ namespace MI610ThirdEdition
             }
             TcpAssistantForm tcpAssistantForm = new TcpAssistantForm();
             tcpAssistantForm.ShowDialog();   
+            tcpAssistantForm.Dispose();
         }
 
         protected override void Dispose(bool disposing)
