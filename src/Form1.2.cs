@@ -410,9 +410,12 @@ namespace MI610ThirdEdition
                                                                                 return;
                                                                             }
                                                                         }
-                                                                        // The return code of this call is not checked before
-                                                                        // the M610 apply step or the success message.
                                                                         ret = ProtocoHelper.UHFSetTransparentTransmissionModeSwitch(mAddr, mSaveConfigerBean.transferModeSwitch);
+                                                                        if (ret != ProtocoHelper.DEVICE_ERROR_OK)
+                                                                        {
+                                                                            isError = true;
+                                                                            return;
+                                                                        }
                                                                         lock (mLockObject)
                                                                         {
                                                                             Thread.Sleep(50);
@@ -426,6 +429,11 @@ namespace MI610ThirdEdition
                                                                             // On the M610 the settings are applied at once by
                                                                             // sending 0x01.
                                                                             ret = ProtocoHelper.UHFSetM610Configer(mAddr, 0x01);//立刻生效
+                                                                            if (ret != ProtocoHelper.DEVICE_ERROR_OK)
+                                                                            {
+                                                                                isError = true;
+                                                                                return;
+                                                                            }
                                                                         }
                                                                         // mSaveType 0 means a normal save and 1 means a
                                                                         // factory reset. It selects which message is logged.
@@ -798,20 +806,23 @@ namespace MI610ThirdEdition
                         string strHex = Utils.ByteArrayToHexString(epc, 0, epc.Length);
                         // Tags are keyed by hex text, so the same EPC read again only increments
                         // its count.
-                        if (mEpcList.ContainsKey(strHex))
+                        lock (mLockObject)
                         {
-                            epcBean = mEpcList[strHex];
-                            if (epcBean != null)
+                            if (mEpcList.ContainsKey(strHex))
                             {
-                                epcBean.count += 1;
+                                epcBean = mEpcList[strHex];
+                                if (epcBean != null)
+                                {
+                                    epcBean.count += 1;
+                                }
                             }
-                        }
-                        else
-                        {
-                            epcBean = new EpcBean();
-                            epcBean.count = 1;
-                            epcBean.epc = epc;
-                            mEpcList.Add(strHex, epcBean);
+                            else
+                            {
+                                epcBean = new EpcBean();
+                                epcBean.count = 1;
+                                epcBean.epc = epc;
+                                mEpcList.Add(strHex, epcBean);
+                            }
                         }
                     }
                     ShowEpc();
@@ -1004,6 +1015,7 @@ namespace MI610ThirdEdition
         {
             AboutForm formAbout = new AboutForm();
             formAbout.ShowDialog();
+            formAbout.Dispose();
         }
 
         void mRBtnHelp_Click(object sender, EventArgs e)
@@ -1015,6 +1027,7 @@ namespace MI610ThirdEdition
         {
             UHFSetForm formUhfSet = new UHFSetForm();
             formUhfSet.ShowDialog();
+            formUhfSet.Dispose();
         }
 
         //清空
@@ -1031,7 +1044,10 @@ namespace MI610ThirdEdition
                 return;
             }
             mListView.Items.Clear();
-            mEpcList.Clear();
+            lock (mLockObject)
+            {
+                mEpcList.Clear();
+            }
         }
         #endregion
     }
