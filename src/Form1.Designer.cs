@@ -7,7 +7,7 @@ namespace MI610ThirdEdition
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        // Dispose(bool) 在 Form1.3.cs 中。
+        // Dispose(bool) 在 Form1.ImportExport.cs 中。
 
         #region Windows 窗体设计器生成的代码
 
