@@ -1238,7 +1238,7 @@ namespace MI610ThirdEdition
             this.mRBtnDeleteRecord.Name = "mRBtnDeleteRecord";
             this.mRBtnDeleteRecord.Size = new System.Drawing.Size(200, 22);
             this.mRBtnDeleteRecord.Text = "Delete Record";
-            this.mRBtnDeleteRecord.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mRBtnDeleteRecord.Click += new System.EventHandler(this.mRBtnDeleteRecord_Click);
             // 
             // mRBtnChangeLanguage
             // 

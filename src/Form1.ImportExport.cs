@@ -444,7 +444,7 @@ namespace MI610ThirdEdition
                 byte area = Convert.ToByte(settings.Area);
 
                 // The frequency values go into mReadUHFConfigerBean, not into controls. They must
-                // be assigned before DisposeReaderFrequense is called. This also overwrites the
+                // be assigned before ShowReaderFrequency is called. This also overwrites the
                 // values held from the reader.
                 mReadUHFConfigerBean.moduleType = moduleType;
                 mReadUHFConfigerBean.freqSpace = freqSpace;
@@ -453,7 +453,7 @@ namespace MI610ThirdEdition
                 mReadUHFConfigerBean.channel = channel;
                 mReadUHFConfigerBean.area = area;
 
-                DisposeReaderFrequense();
+                ShowReaderFrequency();
 
                 mComBaudrate.Text = settings.Baudrate;
 

@@ -1031,7 +1031,7 @@ namespace MI610ThirdEdition
         }
 
         //清空
-        void toolStripMenuItem1_Click(object sender, EventArgs e)
+        void mRBtnDeleteRecord_Click(object sender, EventArgs e)
         {
             // An empty list is skipped without asking. Otherwise the user must confirm before both
             // the view and the counts are cleared.

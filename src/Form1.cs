@@ -407,7 +407,7 @@ namespace MI610ThirdEdition
                     }
                     try
                     {
-                        DisposeReaderFrequense();
+                        ShowReaderFrequency();
                     }
                     catch (Exception ex)
                     {
@@ -533,7 +533,7 @@ namespace MI610ThirdEdition
         /// mComStartFreq.Enabled unchanged, so an earlier disabling by the two-argument overload
         /// stays in effect.
         /// </summary>
-        private void DisposeReaderFrequense()
+        private void ShowReaderFrequency()
         {
 
 
@@ -819,7 +819,7 @@ namespace MI610ThirdEdition
                     break;
                 case 2:
                     // freqQuantity is passed as imin and startFreq as imax, in the reverse order
-                    // from DisposeReaderFrequense.
+                    // from ShowReaderFrequency.
                     OnCbnSetFre(0, freqQuantity - 1, startFreq - 1);
                     break;
 

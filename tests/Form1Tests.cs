@@ -214,10 +214,10 @@ namespace MI610ThirdEdition.Tests
             Assert.AreEqual("E20034120000000000001234", list.Items[0].SubItems[4].Text);
 
             mUi.Answer = DialogResult.Cancel;
-            UiHelper.Call(mForm, "toolStripMenuItem1_Click", null, null);
+            UiHelper.Call(mForm, "mRBtnDeleteRecord_Click", null, null);
             Assert.AreEqual(1, list.Items.Count);
             mUi.Answer = DialogResult.OK;
-            UiHelper.Call(mForm, "toolStripMenuItem1_Click", null, null);
+            UiHelper.Call(mForm, "mRBtnDeleteRecord_Click", null, null);
             CollectionAssert.AreEqual(new[] { "Delete Record?", "Delete Record?" }, mUi.Messages);
             Assert.AreEqual(0, list.Items.Count);
             ReadTag("Success!");
