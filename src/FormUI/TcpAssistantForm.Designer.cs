@@ -50,7 +50,7 @@ namespace MI610ThirdEdition.FormUI
             this.mRBtnReaderMode = new System.Windows.Forms.RadioButton();
             this.mRBtnCardReaderMode = new System.Windows.Forms.RadioButton();
             this.mBtnConnect = new CCWin.SkinControl.SkinButton();
-            this.skinPanel1 = new CCWin.SkinControl.SkinPanel();
+            this.mPanelStatistics = new CCWin.SkinControl.SkinPanel();
             this.mLabBtnRefresh = new System.Windows.Forms.Label();
             this.mLedTotalTagComm = new LxControl.LxLedControl();
             this.mLedTotalInventoryDuration = new LxControl.LxLedControl();
@@ -63,18 +63,18 @@ namespace MI610ThirdEdition.FormUI
             this.mLabInventoriedQuality = new System.Windows.Forms.Label();
             this.mLedInventoriedQuality = new LxControl.LxLedControl();
             this.mListView = new MI610ThirdEdition.DoubleBufferListView();
-            this.columnHeader49 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader50 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader52 = new System.Windows.Forms.ColumnHeader();
+            this.mColNo = new System.Windows.Forms.ColumnHeader();
+            this.mColPc = new System.Windows.Forms.ColumnHeader();
+            this.mColEpc = new System.Windows.Forms.ColumnHeader();
             this.mColAntID = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader54 = new System.Windows.Forms.ColumnHeader();
+            this.mColRssi = new System.Windows.Forms.ColumnHeader();
             this.mColReadCount = new System.Windows.Forms.ColumnHeader();
             this.mColFrequency = new System.Windows.Forms.ColumnHeader();
             this.mGroupDataLogcat.SuspendLayout();
             this.mGroupTcpServerParameters.SuspendLayout();
             this.mGroupTcpClientParameters.SuspendLayout();
             this.mGroupTcpOutputSettings.SuspendLayout();
-            this.skinPanel1.SuspendLayout();
+            this.mPanelStatistics.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mLedTotalTagComm)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mLedTotalInventoryDuration)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mLedSpeed)).BeginInit();
@@ -329,30 +329,30 @@ namespace MI610ThirdEdition.FormUI
             this.mBtnConnect.UseVisualStyleBackColor = false;
             this.mBtnConnect.Click += new System.EventHandler(this.mBtnConnect_Click);
             // 
-            // skinPanel1
+            // mPanelStatistics
             // 
-            this.skinPanel1.BackColor = System.Drawing.Color.Transparent;
-            this.skinPanel1.Controls.Add(this.mLabBtnRefresh);
-            this.skinPanel1.Controls.Add(this.mLedTotalTagComm);
-            this.skinPanel1.Controls.Add(this.mLedTotalInventoryDuration);
-            this.skinPanel1.Controls.Add(this.mLedSpeed);
-            this.skinPanel1.Controls.Add(this.mLedCommandDuration);
-            this.skinPanel1.Controls.Add(this.mLabTotalInventoryDuration);
-            this.skinPanel1.Controls.Add(this.mLabSpeed);
-            this.skinPanel1.Controls.Add(this.mLabCommandDuration);
-            this.skinPanel1.Controls.Add(this.mLabTotalTagComm);
-            this.skinPanel1.Controls.Add(this.mLabInventoriedQuality);
-            this.skinPanel1.Controls.Add(this.mLedInventoriedQuality);
-            this.skinPanel1.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.skinPanel1.DownBack = null;
-            this.skinPanel1.Location = new System.Drawing.Point(4, 154);
-            this.skinPanel1.MouseBack = null;
-            this.skinPanel1.Name = "skinPanel1";
-            this.skinPanel1.NormlBack = null;
-            this.skinPanel1.Radius = 6;
-            this.skinPanel1.RoundStyle = CCWin.SkinClass.RoundStyle.All;
-            this.skinPanel1.Size = new System.Drawing.Size(1026, 175);
-            this.skinPanel1.TabIndex = 56;
+            this.mPanelStatistics.BackColor = System.Drawing.Color.Transparent;
+            this.mPanelStatistics.Controls.Add(this.mLabBtnRefresh);
+            this.mPanelStatistics.Controls.Add(this.mLedTotalTagComm);
+            this.mPanelStatistics.Controls.Add(this.mLedTotalInventoryDuration);
+            this.mPanelStatistics.Controls.Add(this.mLedSpeed);
+            this.mPanelStatistics.Controls.Add(this.mLedCommandDuration);
+            this.mPanelStatistics.Controls.Add(this.mLabTotalInventoryDuration);
+            this.mPanelStatistics.Controls.Add(this.mLabSpeed);
+            this.mPanelStatistics.Controls.Add(this.mLabCommandDuration);
+            this.mPanelStatistics.Controls.Add(this.mLabTotalTagComm);
+            this.mPanelStatistics.Controls.Add(this.mLabInventoriedQuality);
+            this.mPanelStatistics.Controls.Add(this.mLedInventoriedQuality);
+            this.mPanelStatistics.ControlState = CCWin.SkinClass.ControlState.Normal;
+            this.mPanelStatistics.DownBack = null;
+            this.mPanelStatistics.Location = new System.Drawing.Point(4, 154);
+            this.mPanelStatistics.MouseBack = null;
+            this.mPanelStatistics.Name = "mPanelStatistics";
+            this.mPanelStatistics.NormlBack = null;
+            this.mPanelStatistics.Radius = 6;
+            this.mPanelStatistics.RoundStyle = CCWin.SkinClass.RoundStyle.All;
+            this.mPanelStatistics.Size = new System.Drawing.Size(1026, 175);
+            this.mPanelStatistics.TabIndex = 56;
             // 
             // mLabBtnRefresh
             // 
@@ -538,11 +538,11 @@ namespace MI610ThirdEdition.FormUI
             this.mListView.BackColor = System.Drawing.Color.White;
             this.mListView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.mListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader49,
-            this.columnHeader50,
-            this.columnHeader52,
+            this.mColNo,
+            this.mColPc,
+            this.mColEpc,
             this.mColAntID,
-            this.columnHeader54,
+            this.mColRssi,
             this.mColReadCount,
             this.mColFrequency});
             this.mListView.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -555,22 +555,22 @@ namespace MI610ThirdEdition.FormUI
             this.mListView.UseCompatibleStateImageBehavior = false;
             this.mListView.View = System.Windows.Forms.View.Details;
             // 
-            // columnHeader49
+            // mColNo
             // 
-            this.columnHeader49.Text = "NO.";
-            this.columnHeader49.Width = 56;
+            this.mColNo.Text = "NO.";
+            this.mColNo.Width = 56;
             // 
-            // columnHeader50
+            // mColPc
             // 
-            this.columnHeader50.Text = "PC";
-            this.columnHeader50.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.columnHeader50.Width = 64;
+            this.mColPc.Text = "PC";
+            this.mColPc.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.mColPc.Width = 64;
             // 
-            // columnHeader52
+            // mColEpc
             // 
-            this.columnHeader52.Text = "EPC";
-            this.columnHeader52.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.columnHeader52.Width = 492;
+            this.mColEpc.Text = "EPC";
+            this.mColEpc.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.mColEpc.Width = 492;
             // 
             // mColAntID
             // 
@@ -578,11 +578,11 @@ namespace MI610ThirdEdition.FormUI
             this.mColAntID.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.mColAntID.Width = 95;
             // 
-            // columnHeader54
+            // mColRssi
             // 
-            this.columnHeader54.Text = "RSSI";
-            this.columnHeader54.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.columnHeader54.Width = 71;
+            this.mColRssi.Text = "RSSI";
+            this.mColRssi.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.mColRssi.Width = 71;
             // 
             // mColReadCount
             // 
@@ -602,7 +602,7 @@ namespace MI610ThirdEdition.FormUI
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(93)))), ((int)(((byte)(99)))));
             this.ClientSize = new System.Drawing.Size(1036, 692);
             this.Controls.Add(this.mListView);
-            this.Controls.Add(this.skinPanel1);
+            this.Controls.Add(this.mPanelStatistics);
             this.Controls.Add(this.mGroupTcpClientParameters);
             this.Controls.Add(this.mGroupTcpServerParameters);
             this.Controls.Add(this.mGroupDataLogcat);
@@ -625,8 +625,8 @@ namespace MI610ThirdEdition.FormUI
             this.mGroupTcpClientParameters.PerformLayout();
             this.mGroupTcpOutputSettings.ResumeLayout(false);
             this.mGroupTcpOutputSettings.PerformLayout();
-            this.skinPanel1.ResumeLayout(false);
-            this.skinPanel1.PerformLayout();
+            this.mPanelStatistics.ResumeLayout(false);
+            this.mPanelStatistics.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mLedTotalTagComm)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mLedTotalInventoryDuration)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mLedSpeed)).EndInit();
@@ -649,7 +649,7 @@ namespace MI610ThirdEdition.FormUI
         private CCWin.SkinControl.SkinButton mBtnConnect;
         private System.Windows.Forms.RadioButton mRBtnReaderMode;
         private System.Windows.Forms.RadioButton mRBtnCardReaderMode;
-        private CCWin.SkinControl.SkinPanel skinPanel1;
+        private CCWin.SkinControl.SkinPanel mPanelStatistics;
         private LxControl.LxLedControl mLedTotalTagComm;
         private LxControl.LxLedControl mLedTotalInventoryDuration;
         private LxControl.LxLedControl mLedSpeed;
@@ -662,11 +662,11 @@ namespace MI610ThirdEdition.FormUI
         private LxControl.LxLedControl mLedInventoriedQuality;
         private System.Windows.Forms.Label mLabBtnRefresh;
         private DoubleBufferListView mListView;
-        private System.Windows.Forms.ColumnHeader columnHeader49;
-        private System.Windows.Forms.ColumnHeader columnHeader50;
-        private System.Windows.Forms.ColumnHeader columnHeader52;
+        private System.Windows.Forms.ColumnHeader mColNo;
+        private System.Windows.Forms.ColumnHeader mColPc;
+        private System.Windows.Forms.ColumnHeader mColEpc;
         private System.Windows.Forms.ColumnHeader mColAntID;
-        private System.Windows.Forms.ColumnHeader columnHeader54;
+        private System.Windows.Forms.ColumnHeader mColRssi;
         private System.Windows.Forms.ColumnHeader mColReadCount;
         private CCWin.SkinControl.SkinGroupBox mGroupTcpOutputSettings;
         private System.Windows.Forms.ComboBox mComRS485StartByte;
