@@ -492,11 +492,11 @@ namespace MI610ThirdEdition
             switch (readerType)
             {
                 // 0是小功率，1是射频小模块，2是射频大模块
-                case 0://小读写器
+                case (byte)ReaderModuleType.Bythb1006A://小读写器
                     // Reader type 0 maps the power list index to a byte value starting at 10, so
                     // index 0 sends 10 and index 5 sends 15.
                     return (byte)(mComPower.SelectedIndex + 10);
-                case 1://射频小读写器
+                case (byte)ReaderModuleType.XH_M107://射频小读写器
                     // Reader type 1 offsets the list index by 18, so index 0 sends 18 and index 7
                     // sends 25.
                     return (byte)(mComPower.SelectedIndex + 18);
@@ -507,7 +507,7 @@ namespace MI610ThirdEdition
                     // index 3 with a minimum of 20 gives 2300, a value that would not fit in a
                     // byte.
                     return ((mComPower.SelectedIndex + m610PowerRange.getMinPower()) * 100);
-                case 2://ldr模块
+                case (byte)ReaderModuleType.Quantity218://ldr模块
                     // The list index is sent as is, so the first entry sends 0.
                     return (byte)mComPower.SelectedIndex;
                 default:

@@ -157,7 +157,7 @@ namespace MI610ThirdEdition
             {
                 ret = ProtocoHelper.UHFGetNotTakeCardAwayTime(mAddr, ref bean.tagNotTakeCardAwayTime);
             }
-            if (ret == ProtocoHelper.DEVICE_ERROR_OK && bean.moduleType == (byte)Bean.ReaderModuleType.M610)
+            if (ret == ProtocoHelper.DEVICE_ERROR_OK && bean.moduleType == (byte)ReaderModuleType.M610)
             {
                 ret = ProtocoHelper.UHFGetWorkArea(mAddr, ref bean.area);
                 if (ret == ProtocoHelper.DEVICE_ERROR_OK)
@@ -302,7 +302,7 @@ namespace MI610ThirdEdition
                     // In area 3 the lower band only lists seven entries. Larger values are
                     // rejected here, before any control is changed, so the form is not left half
                     // filled.
-                    if (mReadUHFConfigerBean.moduleType == 3 && mReadUHFConfigerBean.area == 3)
+                    if (mReadUHFConfigerBean.moduleType == (byte)ReaderModuleType.M610 && mReadUHFConfigerBean.area == 3)
                     {
                         if (mReadUHFConfigerBean.freqQuality > 8 || mReadUHFConfigerBean.startFreq > 8)
                         {
@@ -537,12 +537,12 @@ namespace MI610ThirdEdition
         {
 
 
-            if (mReadUHFConfigerBean.moduleType == 3)
+            if (mReadUHFConfigerBean.moduleType == (byte)ReaderModuleType.M610)
             {
                 OnSetM610Frequency();
                 return;
             }
-            else if (mReadUHFConfigerBean.moduleType == 2)
+            else if (mReadUHFConfigerBean.moduleType == (byte)ReaderModuleType.Quantity218)
             {
                 int sel = 0;
                 // The module reports 1-based channel numbers, and the combo boxes use 0-based
@@ -836,7 +836,7 @@ namespace MI610ThirdEdition
             mComPower.Items.Clear();
             switch (mReadUHFConfigerBean.moduleType)
             {
-                case 0:
+                case (byte)ReaderModuleType.Bythb1006A:
                     tmpPower = 10;
                     for (int j = 0; j < 24; j++)
                     {
@@ -845,7 +845,7 @@ namespace MI610ThirdEdition
                     }
                     mComPower.SelectedIndex = power - 10;
                     break;
-                case 1:
+                case (byte)ReaderModuleType.XH_M107:
                     tmpPower = 18;
                     for (int j = 0; j < 9; j++)
                     {
@@ -854,7 +854,7 @@ namespace MI610ThirdEdition
                     }
                     mComPower.SelectedIndex = power - 18;
                     break;
-                case 2:
+                case (byte)ReaderModuleType.Quantity218:
                     tmpPower = 0;
                     for (int j = 0; j < 64; j++)
                     {
@@ -863,7 +863,7 @@ namespace MI610ThirdEdition
                     }
                     mComPower.SelectedIndex = power;
                     break;
-                case 3:
+                case (byte)ReaderModuleType.M610:
                     MI610ThirdEdition.Bean.M610PowerRange powerRange = MI610ThirdEdition.Bean.M610PowerRange.GetPowerRange(mReadUHFConfigerBean.m610HardwareVersion);
                     for (int i = powerRange.getMinPower(); i <= powerRange.getMaxPower(); i++)
                     {
@@ -1199,7 +1199,7 @@ namespace MI610ThirdEdition
                 {
                     mSaveConfigerBean.cardOrder = 0;
                 }
-                if (mSaveConfigerBean.moduleType == 3)
+                if (mSaveConfigerBean.moduleType == (byte)ReaderModuleType.M610)
                 {
                     mSaveConfigerBean.m610Power = UhfGetReaderPower(mReadUHFConfigerBean.moduleType, mReadUHFConfigerBean.m610HardwareVersion);
                 }
@@ -1361,7 +1361,7 @@ namespace MI610ThirdEdition
             }
             System.Threading.Thread.Sleep(20);
 
-            if (moduleType == 0x03)
+            if (moduleType == (byte)ReaderModuleType.M610)
             {
                 state = ProtocoHelper.UHFGetWorkArea(mAddr, ref area);
                 if (state != ProtocoHelper.DEVICE_ERROR_OK)
@@ -1415,8 +1415,8 @@ namespace MI610ThirdEdition
             int type = -1;
             switch (bean.moduleType)
             {
-                case 0x00:
-                case 0x01:
+                case (byte)ReaderModuleType.Bythb1006A:
+                case (byte)ReaderModuleType.XH_M107:
                     if (bean.startFreq >= 902000)
                     {
                         type = 1;
@@ -1426,10 +1426,10 @@ namespace MI610ThirdEdition
                         type = 2;
                     }
                     break;
-                case 0x02:
+                case (byte)ReaderModuleType.Quantity218:
                     type = 1;
                     break;
-                case 0x03:
+                case (byte)ReaderModuleType.M610:
                     switch (bean.area)
                     {
                         case 2:
