@@ -286,7 +286,7 @@ namespace MI610ThirdEdition
             settings.StartFreq = mSaveConfigerBean.startFreq.ToString();
             settings.Channel = mSaveConfigerBean.channel.ToString();
             settings.Area = mSaveConfigerBean.area.ToString();
-            settings.Baudrate = mSaveConfigerBean.baudrate.ToString();
+            settings.Baudrate = mSaveConfigerBean.baudrate;
             settings.Address = mSaveConfigerBean.address.ToString();
             settings.RS485WorkMode = mSaveConfigerBean.rs485WorkMode.ToString();
             settings.RS485OutputSetting = mSaveConfigerBean.rs485OutputSetting.ToString();
@@ -311,15 +311,13 @@ namespace MI610ThirdEdition
             // method returns false with nothing rolled back.
             try
             {
-                bool isSet = false;
                 // The file is rejected before any control changes if its module type differs from
                 // the one held in mReadUHFConfigerBean.
                 result = Convert.ToInt32(settings.ModuleType);
                 if (result != mReadUHFConfigerBean.moduleType)
                 {
                       MessageBox.Show(MulitLanguages.MESSAGE_IMPORT_MODULE_TYPE_ERROR);
-                    isSet = false;
-                    return  isSet;
+                    return false;
                 }
 
                 result = Convert.ToInt32(settings.Buzzer);

@@ -76,8 +76,7 @@ namespace MI610ThirdEdition
                                     return;
                                 }
                             }
-                            byte led = 0;
-                            led = mSaveConfigerBean.ledSwitch;
+                            byte led = mSaveConfigerBean.ledSwitch;
                             // The LED switch goes in the high nibble and the buzzer in the low
                             // nibble. With LED 1 and buzzer 1 the byte is 0x11. Both values must
                             // be below 16, or the bits overlap or are lost.
@@ -193,7 +192,7 @@ namespace MI610ThirdEdition
                                                         // The frequency is sent with the module type as an
                                                         // argument, because each type reads the start,
                                                         // spacing and quantity in its own units.
-                                                        ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, (byte)mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
+                                                        ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
                                                         if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                         {
 
@@ -209,7 +208,7 @@ namespace MI610ThirdEdition
                                                                     return;
                                                                 }
                                                             }
-                                                            ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, (byte)mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
+                                                            ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
                                                             if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                             {
                                                                 isError = true;
@@ -221,7 +220,7 @@ namespace MI610ThirdEdition
                                                     else
                                                     {
                                                         //设置跳频频率范围
-                                                        ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, (byte)mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
+                                                        ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
                                                         if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                         {
                                                             for (int i = 0; i < 15; i++)
@@ -232,7 +231,7 @@ namespace MI610ThirdEdition
                                                                     return;
                                                                 }
                                                             }
-                                                            ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, (byte)mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
+                                                            ret = ProtocoHelper.UHFSetReaderFrequency(mAddr, mReadUHFConfigerBean.moduleType, mSaveConfigerBean.freqSpace, mSaveConfigerBean.freqQuality, mSaveConfigerBean.startFreq);
                                                             if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                             {
                                                                 isError = true;
@@ -283,7 +282,7 @@ namespace MI610ThirdEdition
                                                     }
                                                     else
                                                     {
-                                                        ret = ProtocoHelper.UHFSetReaderPower(mAddr, (byte)mSaveConfigerBean.power);
+                                                        ret = ProtocoHelper.UHFSetReaderPower(mAddr, mSaveConfigerBean.power);
                                                         if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                         {
                                                             for (int i = 0; i < 15; i++)
@@ -294,7 +293,7 @@ namespace MI610ThirdEdition
                                                                     return;
                                                                 }
                                                             }
-                                                            ret = ProtocoHelper.UHFSetReaderPower(mAddr, (byte)mSaveConfigerBean.power);
+                                                            ret = ProtocoHelper.UHFSetReaderPower(mAddr, mSaveConfigerBean.power);
                                                             if (ret != ProtocoHelper.DEVICE_ERROR_OK)
                                                             {
                                                                 isError = true;
@@ -371,7 +370,6 @@ namespace MI610ThirdEdition
                                                                 }
                                                                 // data is reused as a scratch byte for the LED value
                                                                 // once the RS485 call has returned.
-                                                                data[0] = 0;
                                                                 data[0] = mSaveConfigerBean.ledStandyStatus;
                                                                 // The standby LED state goes in the high nibble and
                                                                 // the read-card state in the low nibble. With
@@ -871,7 +869,7 @@ namespace MI610ThirdEdition
                                 // list cleared and BeginUpdate not closed.
                                 if (mTab.SelectedIndex == 0)//Wg
                                 {
-                                    listItem.SubItems.Add(EpcToString(epcBean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                    listItem.SubItems.Add(EpcToString(epcBean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked));
                                 }
                                 else if (mTab.SelectedIndex == 1)//485
                                 {
@@ -885,7 +883,7 @@ namespace MI610ThirdEdition
                                 listItem.SubItems.Add(epcBean.epc.Length.ToString());
                                 if (mTab.SelectedIndex == 0)//Wg
                                 {
-                                    listItem.SubItems.Add(EpcToString(epcBean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                    listItem.SubItems.Add(EpcToString(epcBean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked));
                                 }
                                 else if (mTab.SelectedIndex == 1)//485
                                 {
@@ -978,8 +976,7 @@ namespace MI610ThirdEdition
         /// </summary>
         private string ByteArrayToUInt64(byte[] stream)
         {
-            ulong value = 0;
-            value = stream[0];
+            ulong value = stream[0];
             for (int i = 1; i < stream.Length; i++)
             {
                 value <<= 8;

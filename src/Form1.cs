@@ -415,7 +415,7 @@ namespace MI610ThirdEdition
                         throw ex;
                     }
                     mTextAddress.Text = mReadUHFConfigerBean.address.ToString();
-                    mComBaudrate.Text = mReadUHFConfigerBean.baudrate.ToString();
+                    mComBaudrate.Text = mReadUHFConfigerBean.baudrate;
                     mComRS485OutputLength.Text = mReadUHFConfigerBean.rs485OutputLength.ToString();
                     if (mReadUHFConfigerBean.rs485OutputSetting == 0)
                     {
@@ -1237,7 +1237,7 @@ namespace MI610ThirdEdition
                 }
                 if (tmp == 0)
                 {
-                    mSaveConfigerBean.tagNotTakeCardAwayTime = (Byte)1;
+                    mSaveConfigerBean.tagNotTakeCardAwayTime = 1;
                 }
                 else
                 {

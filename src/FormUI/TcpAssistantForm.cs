@@ -646,7 +646,7 @@ namespace MI610ThirdEdition.FormUI
                                             // bytes 7 to 9. For example 0x0D, 0xBB, 0xA0 gives
                                             // 13*65536 + 187*256 + 160 = 900000, which
                                             // GetFreqString shows as 900.000.
-                                            mFrequencyRegionBean.nUserDefineStartFrequency = (int)cardbean.dataBufferStream[index + 3] * 256 * 256 + (int)cardbean.dataBufferStream[index + 4] * 256 + cardbean.dataBufferStream[index + 5];
+                                            mFrequencyRegionBean.nUserDefineStartFrequency = cardbean.dataBufferStream[index + 3] * 256 * 256 + cardbean.dataBufferStream[index + 4] * 256 + cardbean.dataBufferStream[index + 5];
                                         }
                                         else
                                         {
@@ -664,15 +664,14 @@ namespace MI610ThirdEdition.FormUI
                                     if (cardbean.epcLen == 0)
                                     {
                                         // 本条数据中没有epcLen,表示读取到的标签不足1个标签，可以在这里处理本条数据
-                                        UInt32 read_rate = (UInt32)(cardbean.readRate[0]);
+                                        UInt32 read_rate = cardbean.readRate[0];
                                         read_rate <<= 8;
                                         read_rate += cardbean.readRate[1];
 
                                         UpdateSpeed(read_rate);
 
                                         // 锁定总的盘存时间
-                                        DateTime _currentDateTime = System.DateTime.Now;
-                                        TimeSpan readCommandDurationSpan = _currentDateTime.Subtract(mInventoryCommandDurationStartDateTime);
+                                        TimeSpan readCommandDurationSpan = System.DateTime.Now.Subtract(mInventoryCommandDurationStartDateTime);
                                         UpdateCommandDuration((UInt32)(readCommandDurationSpan.TotalMilliseconds));
                                     }
                                     else
@@ -771,12 +770,12 @@ namespace MI610ThirdEdition.FormUI
             // 902.00, so index 10 gives 903.50.
             if (btFreq < 0x07)
             {
-                float v1 = 865.00f + Convert.ToInt32(btFreq) * 0.5f;
+                float v1 = 865.00f + btFreq * 0.5f;
                 return v1.ToString("0.00");
             }
             else
             {
-                float v2 = 902.00f + (Convert.ToInt32(btFreq) - 0x07) * 0.5f;
+                float v2 = 902.00f + (btFreq - 0x07) * 0.5f;
                 return v2.ToString("0.00");
             }
         }
